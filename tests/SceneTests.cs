@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -10,13 +11,13 @@ public class SceneTests
     /// <summary>Runs the example as the README starts it, one input line a frame, and returns what it printed.</summary>
     static string[] Run(params string[] lines)
     {
-        var start = new ProcessStartInfo("dotnet", Path.Combine(System.AppContext.BaseDirectory, "Example.dll")) { RedirectStandardInput = true, RedirectStandardOutput = true };
+        ProcessStartInfo start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Example.dll")) { RedirectStandardInput = true, RedirectStandardOutput = true };
         using Process example = Process.Start(start);
         example.StandardInput.Write(string.Join("\n", lines) + "\n");
         example.StandardInput.Close();
         string output = example.StandardOutput.ReadToEnd();
         example.WaitForExit();
-        return output.Split('\n', System.StringSplitOptions.RemoveEmptyEntries);
+        return output.Split('\n', StringSplitOptions.RemoveEmptyEntries);
     }
 
     static string Value(string line, string key) =>
