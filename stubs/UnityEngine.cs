@@ -80,7 +80,7 @@ namespace UnityEngine
     {
         public float m00, m01, m02, m03, m10, m11, m12, m13, m20, m21, m22, m23, m30, m31, m32, m33;
 
-        /// <summary>Translation, then rotation, then scale, as one matrix.</summary>
+        /// <summary>One matrix that scales a point, then rotates it, then moves it by pos.</summary>
         public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
         {
             float x = q.x, y = q.y, z = q.z, w = q.w;
