@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// </summary>
 public class progressBarAnimScript : MonoBehaviour {
 
-	bool flag;
+	bool animating;
 	[SerializeField]
 		public Transform sliderVillages;
 	[SerializeField]
@@ -63,9 +63,9 @@ public class progressBarAnimScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		// Runs 46 frames after the flag is set, so the states slider gains 46 and the villages
+		// Runs 46 frames after animating is set, so the states slider gains 46 and the villages
 		// slider 46 * 12000 = 552000, each clamped by its Slider max.
-		if (flag && counter <= 45) {
+		if (animating && counter <= 45) {
 
 			sliderStates.GetComponent<Slider>().value++;
 			// The label is rebuilt from the slider value after the increment, so a clamped slider
@@ -107,7 +107,7 @@ public class progressBarAnimScript : MonoBehaviour {
 
 	public void initAnimations()
 	{	
-		flag = true;
+		animating = true;
 	}
 
 	/// <summary>
@@ -144,9 +144,9 @@ public class progressBarAnimScript : MonoBehaviour {
 		statBarLeftNine.transform.localScale = new Vector3(0.04f,0.02f,0);
 		statBarLeftNine.transform.localPosition = new Vector3(-0.124f,0.181f,-0.383f);
 
-		// Clearing the flag and counter last means Update() does no partial step between reset
+		// Clearing animating and counter last means Update() does no partial step between reset
 		// lines.
-		flag = false;
+		animating = false;
 		counter = 0;
 
 	}
